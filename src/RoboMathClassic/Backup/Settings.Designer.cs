@@ -1,0 +1,21 @@
+using System.CodeDom.Compiler;
+using System.Configuration;
+
+namespace WindowsFormsApplication1.Properties
+{
+	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
+	internal sealed class Settings : ApplicationSettingsBase
+	{
+		private static Settings defaultInstance = (Settings)SettingsBase.Synchronized(new Settings());
+		public Settings()
+		{
+		}
+		public static Settings Default
+		{
+			get
+			{
+				return Settings.defaultInstance;
+			}
+		}
+	}
+}

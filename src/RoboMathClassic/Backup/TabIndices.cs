@@ -1,0 +1,8 @@
+namespace WindowsFormsApplication1
+{
+	public enum TabIndices
+	{
+		LinearEquations,
+		Fractions
+	}
+}
