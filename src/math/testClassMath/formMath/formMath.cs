@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using testClassMath;
 
 
 namespace WindowsFormsApplication1
@@ -510,6 +511,7 @@ namespace WindowsFormsApplication1
         private void lblOp_ShowSolution_Click(object sender, EventArgs e)
         {
             int w;
+            formSolution.Controls.Clear();
             switch ((TabIndices)MathFolder.SelectedIndex)
             {
                 case TabIndices.LinearEquations:

@@ -1,0 +1,64 @@
+using testClassMath;
+using Xunit;
+
+namespace MathTests
+{
+    //The Fractions tab's jobs, called the way formMath's handlers call them
+    public class classFractionsTests
+    {
+        classMath cLibMath = new classMath();
+
+        classFractions.udtFraction getFraction(string strFraction)
+        {
+            return cLibMath.cLibFractions.getFractionFromString(strFraction);
+        }
+
+        string getString(classFractions.udtFraction udrFraction)
+        {
+            return cLibMath.cLibFractions.getStringFromFraction(udrFraction);
+        }
+
+        [Fact]
+        public void AddFractions_addsOverACommonDenominator_andTakesAnEmptyBoxAsZero()
+        {
+            Assert.Equal("5/6", getString(cLibMath.cLibFractions.addFractions(getFraction("1/2"), getFraction("1/3"), true)));
+            Assert.Equal("1/2", getString(cLibMath.cLibFractions.addFractions(getFraction(""), getFraction("1/2"), true)));
+        }
+
+        [Fact]
+        public void SubtractFractions_subtracts()
+        {
+            Assert.Equal("-1/2", getString(cLibMath.cLibFractions.subtractFractions(getFraction("1/4"), getFraction("3/4"), true)));
+        }
+
+        [Fact]
+        public void MultiplyFractions_multiplies_andShowsTheReducedProduct()
+        {
+            Assert.Equal("1/2", getString(cLibMath.cLibFractions.multiplyFractions(getFraction("2/3"), getFraction("3/4"), true)));
+
+            string[] strSteps = classSolutionSteps.getSteps(cLibMath.cLibFractions.pnlOutput);
+            Assert.Equal("= 6 / 12", strSteps[strSteps.Length - 2]);
+            Assert.Equal("= 1 / 2", strSteps[strSteps.Length - 1]);
+        }
+
+        [Fact]
+        public void DivideFractions_divides()
+        {
+            Assert.Equal("-2", getString(cLibMath.cLibFractions.DivideFractions(getFraction("1/2"), getFraction("-1/4"), true)));
+        }
+
+        [Fact]
+        public void ReduceFraction_reducesAndMovesTheSignUp()
+        {
+            Assert.Equal("2/3", getString(cLibMath.cLibFractions.reduceFraction(getFraction("12/18"))));
+            Assert.Equal("-3/4", getString(cLibMath.cLibFractions.reduceFraction(getFraction("6/-8"))));
+        }
+
+        [Fact]
+        public void ReduceFraction_dropsTwoMinusSigns_andGivesZeroOverOne()
+        {
+            Assert.Equal("3/4", getString(cLibMath.cLibFractions.reduceFraction(getFraction("-6/-8"))));
+            Assert.Equal("0", getString(cLibMath.cLibFractions.reduceFraction(getFraction("0/-7"))));
+        }
+    }
+}
