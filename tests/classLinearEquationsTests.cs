@@ -60,6 +60,12 @@ namespace MathTests
         }
 
         [Fact]
+        public void SolveAugmentedSystem_bringsUpARowWhenThePivotIsZero()
+        {
+            Assert.Equal("1,0,1\r\n0,1,2\r\n", getString(cLibMath.cLibLinearEquations.solveAugmentedSystem(getMatrix("0,2,4\r\n3,0,3"), true)));
+        }
+
+        [Fact]
         public void SolveAugmentedSystem_saysWhenThereIsNoSolution()
         {
             classLinearEquations.udtMatrix udrSolved = cLibMath.cLibLinearEquations.solveAugmentedSystem(getMatrix("1,1,2\r\n1,1,3"), true);

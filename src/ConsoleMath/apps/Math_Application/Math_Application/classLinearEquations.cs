@@ -486,7 +486,13 @@ public class classLinearEquations
                 {
                     if (udrAugmentedMatrix.rows[i2].elements[i1].numerator != 0)
                     {
-                        classFractions.udtFraction udrFraction = callingClass.cLibFractions.reduceFraction(callingClass.cLibFractions.inverseFraction(udrAugmentedMatrix.rows[i1].elements[i2]));
+                        if (i2 != i1)
+                        {
+                            swapRows(ref udrAugmentedMatrix, i2, i1);
+                            if (bolWriteSolutionOnPanel == true)
+                                addOperationPanel("R" + (i2 + 1).ToString() + "<->R" + (i1 + 1).ToString(), udrAugmentedMatrix, i2 + 1);
+                        }
+                        classFractions.udtFraction udrFraction = callingClass.cLibFractions.reduceFraction(callingClass.cLibFractions.inverseFraction(udrAugmentedMatrix.rows[i1].elements[i1]));
                         if (bolWriteSolutionOnPanel == true)
                             addOperationPanel(callingClass.cLibFractions.getStringFromFraction(udrFraction, true) + "R" + (i1 + 1).ToString() + " -> R" + (i1 + 1).ToString(), udrAugmentedMatrix, i1 + 1);
                         for (int i3 = 0; i3 < udrAugmentedMatrix.rows[0].elements.Length; i3++)
