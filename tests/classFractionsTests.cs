@@ -60,5 +60,17 @@ namespace MathTests
             Assert.Equal("3/4", getString(cLibMath.cLibFractions.reduceFraction(getFraction("-6/-8"))));
             Assert.Equal("0", getString(cLibMath.cLibFractions.reduceFraction(getFraction("0/-7"))));
         }
+
+        [Fact]
+        public void MatrixOperations_leaveTheFractionSolutionAlone()
+        {
+            cLibMath.cLibFractions.addFractions(getFraction("8/12"), getFraction("4/8"), true);
+            string[] strBefore = classSolutionSteps.getSteps(cLibMath.cLibFractions.pnlOutput);
+
+            cLibMath.cLibLinearEquations.matrixMultiplication(cLibMath.cLibLinearEquations.convertStringToMatrix("1,2\r\n3,4"),
+                cLibMath.cLibLinearEquations.convertStringToMatrix("1,2\r\n3,4"), true);
+
+            Assert.Equal(strBefore, classSolutionSteps.getSteps(cLibMath.cLibFractions.pnlOutput));
+        }
     }
 }

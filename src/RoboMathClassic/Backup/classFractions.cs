@@ -125,7 +125,8 @@ public class classFractions
 			udrFractionProduct.numerator = udrFractionA.numerator * udrFractionB.numerator;
 			udrFractionProduct.denominator = udrFractionA.denominator * udrFractionB.denominator;
 		}
-		this.callingClass.addNewPanelToOutput(ref pnlOutput, this.callingClass.getPanelFromMathText("= «fra»" + this.getStringFromFraction(udrFractionProduct, false) + "«!»"));
+		if (bolWriteSolutionOnPanel)
+			this.callingClass.addNewPanelToOutput(ref pnlOutput, this.callingClass.getPanelFromMathText("= «fra»" + this.getStringFromFraction(udrFractionProduct, false) + "«!»"));
 		if (bolWriteSolutionOnPanel)
 		{
 			classFractions.udtFraction udrFractionProductTemp = this.reduceFraction(udrFractionProduct);
