@@ -72,5 +72,17 @@ namespace MathTests
 
             Assert.Equal(strBefore, classSolutionSteps.getSteps(cLibMath.cLibFractions.pnlOutput));
         }
+
+        [Fact]
+        public void SolutionPanel_scrollsWhenTheMouseNearsTheRightEdge()
+        {
+            cLibMath.cLibFractions.addFractions(getFraction("1234567/7654321"), getFraction("4/8"), true);
+            cLibMath.cLibFractions.pnlOutputFrame.Size = new System.Drawing.Size(cLibMath.cLibFractions.pnlOutput.Width - 8, cLibMath.cLibFractions.pnlOutput.Height);
+
+            for (int i1 = 0; i1 < 3; i1++)
+                classSolutionSteps.moveMouse(cLibMath.cLibFractions.pnlOutput, cLibMath.cLibFractions.pnlOutputFrame.Width - 1, 10);
+
+            Assert.True(cLibMath.cLibFractions.pnlOutput.Left < 0);
+        }
     }
 }

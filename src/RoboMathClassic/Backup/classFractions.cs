@@ -30,7 +30,7 @@ public class classFractions
 	{
 		this.ptMouse.X = e.X;
 		this.ptMouse.Y = e.Y;
-		this.callingClass.handle_MouseOverPnlOutput(ref this.pnlOutput, ref this.pnlOutput, this.ptMouse, ref this.udrPanelTopLeft);
+		this.callingClass.handle_MouseOverPnlOutput(ref this.pnlOutputFrame, ref this.pnlOutput, this.ptMouse, ref this.udrPanelTopLeft);
 	}
 	public classFractions.udtFraction reduceFraction(classFractions.udtFraction udrFraction)
 	{
