@@ -257,20 +257,21 @@ namespace WindowsFormsApplication1
 
         private void lblMC_File_to_Click(object sender, EventArgs e)
         {
+            TextBox tmp = getFocusedTextBox();
             SaveFileDialog theDialog = new SaveFileDialog();
             if (theDialog.ShowDialog() == DialogResult.OK)
-                System.IO.File.WriteAllText(theDialog.FileName, getFocusedTextBox().Text.ToString()); 
+                System.IO.File.WriteAllText(theDialog.FileName, tmp.Text.ToString()); 
             
         }
 
         private void lblMC_File_from_Click(object sender, EventArgs e)
         {
+            TextBox tmp = getFocusedTextBox();
             OpenFileDialog theDialog = new OpenFileDialog();
             if (theDialog.ShowDialog() == DialogResult.OK)
             {
                 if (System.IO.File.Exists(theDialog.FileName))
                 {
-                    TextBox tmp = getFocusedTextBox();
                     tmp.Text = System.IO.File.ReadAllText(theDialog.FileName);
                 }
                 else  
