@@ -44,10 +44,12 @@ namespace MathTests
         }
 
         [Fact]
-        public void InverseMatrix_givesTheInverse()
+        public void InverseMatrix_givesTheInverse_andNothingForASingularOrNonSquareMatrix()
         {
             Assert.Equal("1,-1\r\n-1,2\r\n", getString(cLibMath.cLibLinearEquations.InverseMatrix(getMatrix("2,1\r\n1,1"), true)));
             Assert.Equal("1/5,3/5,-1/5\r\n-1/5,2/5,1/5\r\n3/5,-6/5,2/5\r\n", getString(cLibMath.cLibLinearEquations.InverseMatrix(getMatrix("2,0,1\r\n1,1,0\r\n0,3,1"), true)));
+            Assert.Equal("", getString(cLibMath.cLibLinearEquations.InverseMatrix(getMatrix("1,2\r\n2,4"), true)));
+            Assert.Equal("", getString(cLibMath.cLibLinearEquations.InverseMatrix(getMatrix("1,2\r\n3,4\r\n5,6"), true)));
         }
 
         [Fact]
@@ -73,6 +75,9 @@ namespace MathTests
 
             Assert.Equal(classLinearEquations.enuLinearEquationTypeSolution.No_Solution, udrSolved.typeSolution);
             Assert.Equal("No Solution", strSteps[strSteps.Length - 1]);
+            Assert.Null(udrSolved.uniqueSolution);
+            Assert.Equal(classLinearEquations.enuLinearEquationTypeSolution.No_Solution,
+                cLibMath.cLibLinearEquations.solveAugmentedSystem(getMatrix("1,1,2\r\n1,1,3")).typeSolution);
         }
 
         [Fact]

@@ -537,6 +537,8 @@ public class classLinearEquations
 
         }
 
+        udrAugmentedMatrix.typeSolution = testAugmentedMatrix(udrAugmentedMatrix);
+
         //write some unique solution numbers on matrix
         if (udrAugmentedMatrix.typeSolution == enuLinearEquationTypeSolution.Unique_Solution)
         {
@@ -703,7 +705,7 @@ public class classLinearEquations
     {
         udtMatrix udrResultMatrix = new udtMatrix();
 
-        if (IsAValidMatrix(udrMatrix))
+        if (IsAValidMatrix(udrMatrix) && udrMatrix.rows.Length == udrMatrix.rows[0].elements.Length)
         {
             udtMatrix udrBigMatrix = new udtMatrix();
             Array.Resize(ref udrBigMatrix.rows, udrMatrix.rows.Length);
@@ -734,6 +736,7 @@ public class classLinearEquations
             {
                 if (udrPutativeResult.rows[0].elements != null)
                 {
+                    bool bolLeftIsIdentity = true;
                     Array.Resize(ref udrResultMatrix.rows, udrMatrix.rows.Length);
                     for (int i1 = 0; i1 < udrMatrix.rows.Length; i1++)
                     {
@@ -742,7 +745,16 @@ public class classLinearEquations
                         {
                             udrResultMatrix.rows[i1].elements[i2 - udrMatrix.rows[0].elements.Length] = udrPutativeResult.rows[i1].elements[i2];
                         }
+                        for (int i2 = 0; i2 < udrMatrix.rows[0].elements.Length; i2++)
+                        {
+                            if ((i2 == i1 && thisFractionEqualsOne(udrPutativeResult.rows[i1].elements[i2]) == false) ||
+                                (i2 != i1 && udrPutativeResult.rows[i1].elements[i2].numerator != 0))
+                                bolLeftIsIdentity = false;
+                        }
                     }
+
+                    //a singular matrix has no inverse: its left half did not reduce to the identity
+                    if (bolLeftIsIdentity == false) udrResultMatrix = new udtMatrix();
                 }
             }
 
