@@ -1,3 +1,5 @@
+using System;
+using System.Threading.Tasks;
 using testClassMath;
 using Xunit;
 
@@ -18,11 +20,20 @@ namespace MathTests
             return cLibMath.cLibFractions.getStringFromFraction(udrFraction);
         }
 
+        //For a call that once never returned: fails after 5 seconds instead of hanging the run
+        string getStringInTime(Func<classFractions.udtFraction> fncOperation)
+        {
+            Task<classFractions.udtFraction> tskOperation = Task.Run(fncOperation);
+            Assert.True(tskOperation.Wait(5000), "the call did not return");
+            return getString(tskOperation.Result);
+        }
+
         [Fact]
-        public void AddFractions_addsOverACommonDenominator_andTakesAnEmptyBoxAsZero()
+        public void AddFractions_addsOverACommonDenominator_andTakesAnEmptyBoxAsZero_andKeepsADenominatorOfZero()
         {
             Assert.Equal("5/6", getString(cLibMath.cLibFractions.addFractions(getFraction("1/2"), getFraction("1/3"), true)));
             Assert.Equal("1/2", getString(cLibMath.cLibFractions.addFractions(getFraction(""), getFraction("1/2"), true)));
+            Assert.Equal("1/0", getStringInTime(() => cLibMath.cLibFractions.addFractions(getFraction("1/0"), getFraction("1/2"))));
         }
 
         [Fact]
@@ -42,9 +53,13 @@ namespace MathTests
         }
 
         [Fact]
-        public void DivideFractions_divides()
+        public void DivideFractions_divides_andWritesStepsOnlyWhenAsked()
         {
             Assert.Equal("-2", getString(cLibMath.cLibFractions.DivideFractions(getFraction("1/2"), getFraction("-1/4"), true)));
+            string[] strBefore = classSolutionSteps.getSteps(cLibMath.cLibFractions.pnlOutput);
+
+            cLibMath.cLibFractions.DivideFractions(getFraction("1/2"), getFraction("1/3"));
+            Assert.Equal(strBefore, classSolutionSteps.getSteps(cLibMath.cLibFractions.pnlOutput));
         }
 
         [Fact]
@@ -52,6 +67,7 @@ namespace MathTests
         {
             Assert.Equal("2/3", getString(cLibMath.cLibFractions.reduceFraction(getFraction("12/18"))));
             Assert.Equal("-3/4", getString(cLibMath.cLibFractions.reduceFraction(getFraction("6/-8"))));
+            Assert.Equal("1/2", getString(cLibMath.cLibFractions.reduceFraction(getFraction("41/82"))));
         }
 
         [Fact]
@@ -59,6 +75,7 @@ namespace MathTests
         {
             Assert.Equal("3/4", getString(cLibMath.cLibFractions.reduceFraction(getFraction("-6/-8"))));
             Assert.Equal("0", getString(cLibMath.cLibFractions.reduceFraction(getFraction("0/-7"))));
+            Assert.Equal("0", getStringInTime(() => cLibMath.cLibFractions.reduceFraction(getFraction("0/0"))));
         }
 
         [Fact]

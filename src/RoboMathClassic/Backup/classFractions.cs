@@ -34,28 +34,17 @@ public class classFractions
 	}
 	public classFractions.udtFraction reduceFraction(classFractions.udtFraction udrFraction)
 	{
-		int[] primes = new int[] {
-			37,
-			31,
-			29,
-			23,
-			17,
-			13,
-			11,
-			7,
-			5,
-			3,
-			2
-		};
-		int i = 0;
-		while (i < primes.Length)
+		int intDivisor = Math.Abs(udrFraction.numerator);
+		int intRest = Math.Abs(udrFraction.denominator);
+		while (intRest != 0)
 		{
-			while (udrFraction.denominator % primes[i] == 0 && udrFraction.numerator % primes[i] == 0)
-			{
-				udrFraction.numerator = udrFraction.numerator / primes[i];
-				udrFraction.denominator = udrFraction.denominator / primes[i];
-			}
-			i++;
+			intDivisor = intDivisor % intRest;
+			this.swapIntValues(ref intDivisor, ref intRest);
+		}
+		if (intDivisor > 1)
+		{
+			udrFraction.numerator = udrFraction.numerator / intDivisor;
+			udrFraction.denominator = udrFraction.denominator / intDivisor;
 		}
 		if ((Math.Sign(udrFraction.denominator) < 0 & Math.Sign(udrFraction.numerator) < 0) | (Math.Sign(udrFraction.denominator) < 0 & Math.Sign(udrFraction.numerator) > 0))
 		{
@@ -177,7 +166,8 @@ public class classFractions
 		classFractions.udtFraction udrFractionProduct;
 		udrFractionProduct.numerator = udrFractionA.numerator * udrFractionB.denominator;
 		udrFractionProduct.denominator = udrFractionA.denominator * udrFractionB.numerator;
-		this.callingClass.addNewPanelToOutput(ref pnlOutput, this.callingClass.getPanelFromMathText("= «fra»" + this.getStringFromFraction(udrFractionProduct, false) + "«!»"));
+		if (bolWriteSolutionOnPanel)
+			this.callingClass.addNewPanelToOutput(ref pnlOutput, this.callingClass.getPanelFromMathText("= «fra»" + this.getStringFromFraction(udrFractionProduct, false) + "«!»"));
 		if (bolWriteSolutionOnPanel)
 		{
 			classFractions.udtFraction udrFractionProductTemp = this.reduceFraction(udrFractionProduct);
@@ -397,8 +387,8 @@ public class classFractions
 			return;
 		}
 		int intDenominator = this.getLCD(udrFractionA, udrFractionB);
-		int intMultiplierA = intDenominator / udrFractionA.denominator;
-		int intMultiplierB = intDenominator / udrFractionB.denominator;
+		int intMultiplierA = udrFractionA.denominator == 0 ? 1 : intDenominator / udrFractionA.denominator;
+		int intMultiplierB = udrFractionB.denominator == 0 ? 1 : intDenominator / udrFractionB.denominator;
 		udrFractionA.numerator *= intMultiplierA;
 		udrFractionA.denominator *= intMultiplierA;
 		udrFractionB.numerator *= intMultiplierB;
@@ -408,6 +398,8 @@ public class classFractions
 	{
 		int intMultiplierA = 1;
 		int intMultiplierB = 1;
+		if (udrFractionA.denominator == 0 | udrFractionB.denominator == 0)
+			return 0;
 		while (intMultiplierA * udrFractionA.denominator != intMultiplierB * udrFractionB.denominator)
 		{
 			if (intMultiplierA * udrFractionA.denominator > intMultiplierB * udrFractionB.denominator)
