@@ -11,7 +11,7 @@ namespace MathTests
         classMath cLibMath = new classMath();
 
         [Fact]
-        public void GeometryHelpers_giveRadiusAngleAndCutDecimals()
+        public void GeometryHelpers_giveRadiusAngleAndRoundDecimals()
         {
             classMath.udtRadian udrRadian = cLibMath.getRadianFromTwoPoints(new Point(0, 0), new Point(3, 4));
             double dblAngle = -1;
@@ -19,7 +19,7 @@ namespace MathTests
             Assert.Equal(5, udrRadian.radius, 9);
             Assert.Equal(Math.PI + Math.Atan(4.0 / 3.0), udrRadian.angle, 9);
             Assert.Equal(2 * Math.PI - 1, cLibMath.cleanAngle(ref dblAngle), 9);
-            Assert.Equal(2.56, cLibMath.roundToNthDecimal(2.567, 2), 9);
+            Assert.Equal(2.57, cLibMath.roundToNthDecimal(2.567, 2), 9);
         }
 
         [Fact]

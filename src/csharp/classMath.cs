@@ -268,7 +268,7 @@ namespace testClassMath
         {
             //Shifts the decimal before rounding and then shifts it back after
             double dblOutput = dblInput * Math.Pow(10, intDecimalPosition);
-            dblOutput = Math.Floor(dblOutput);
+            dblOutput = Math.Round(dblOutput, MidpointRounding.AwayFromZero);
             dblOutput = dblOutput / Math.Pow(10, intDecimalPosition);
             return dblOutput;
         }
@@ -394,6 +394,12 @@ namespace testClassMath
                         strResult = strText.Substring(0, intCloseBracket);
 
                         strText = strText.Substring(intCloseBracket + conMTD_Close.Length);
+                    }
+                    else
+                    {
+                        //Not closed: the rest of the string is this segment
+                        strResult = strText;
+                        strText = "";
                     }
                 }
 
