@@ -355,28 +355,28 @@ public class classFractions
 	public classFractions.udtFraction getFractionFromString(string strFraction)
 	{
 		int intSlashIndex = strFraction.IndexOf('/');
-		classFractions.udtFraction udrFraction2;
-		udrFraction2.numerator = 0;
-		udrFraction2.denominator = 0;
+		classFractions.udtFraction udrFraction;
+		udrFraction.numerator = 0;
+		udrFraction.denominator = 0;
 		try
 		{
 			if (intSlashIndex > 0)
 			{
 				string tempNumerator = strFraction.Substring(0, intSlashIndex);
-				udrFraction2.numerator = Convert.ToInt32(tempNumerator);
+				udrFraction.numerator = Convert.ToInt32(tempNumerator);
 				string tempDenominator = strFraction.Substring(intSlashIndex + 1);
-				udrFraction2.denominator = Convert.ToInt32(tempDenominator);
+				udrFraction.denominator = Convert.ToInt32(tempDenominator);
 			}
 			else
 			{
-				udrFraction2.denominator = 1;
-				udrFraction2.numerator = Convert.ToInt32(strFraction);
+				udrFraction.denominator = 1;
+				udrFraction.numerator = Convert.ToInt32(strFraction);
 			}
 		}
 		catch (Exception)
 		{
 		}
-		return udrFraction2;
+		return udrFraction;
 	}
 	public void forceCommonDenominator(ref classFractions.udtFraction udrFractionA, ref classFractions.udtFraction udrFractionB)
 	{

@@ -158,11 +158,11 @@ public class classLinearEquations
         Font fntPlusMinus = new Font("Ms sans-serif", 20);
         Font fntAbove = new Font("Ms sans-serif", 8);
 
-        Font btnBtnForNumbers = new Font("Ms sans-serif", 20);
+        Font fntNumbers = new Font("Ms sans-serif", 20);
 
         int intTopShiftNumeratorFraction = (int)(callingClass.mainFont.Height * 0.1);
         int intTopShiftDenominatorFraction = (int)(callingClass.mainFont.Height * 0.6);
-        int intHeight = (int)(callingClass.mainFont.Height * 0.4);
+        int intTopShiftDivisionSign = (int)(callingClass.mainFont.Height * 0.4);
         int intTopShiftLetter = (int)(callingClass.mainFont.Height * 0.2);
         int intTopShiftPlusMinus = (int)(callingClass.mainFont.Height * 0.2);
         int intTopShiftNumberAbove = (int)(callingClass.mainFont.Height * 0.7);
@@ -207,7 +207,7 @@ public class classLinearEquations
                         lblDivisionSign.Text = "/";
                         pnlOutput.Controls.Add(lblDivisionSign);
                         lblDivisionSign.Visible = true;
-                        lblDivisionSign.Top = intTop + intHeight;
+                        lblDivisionSign.Top = intTop + intTopShiftDivisionSign;
                         lblDivisionSign.Left = intLeft;
                         intLeft = lblDivisionSign.Left + lblDivisionSign.Width - 5;
 
@@ -228,7 +228,7 @@ public class classLinearEquations
 
                         Label lblNumber = new Label();
                         lblNumber.AutoSize = true;
-                        lblNumber.Font = btnBtnForNumbers;
+                        lblNumber.Font = fntNumbers;
                         lblNumber.Text = strNumber;
                         pnlOutput.Controls.Add(lblNumber);
                         lblNumber.Visible = true;
@@ -519,8 +519,8 @@ public class classLinearEquations
 
                         for (int i3 = 0; i3 < udrAugmentedMatrix.rows[0].elements.Length; i3++)
                         {
-                            classFractions.udtFraction udrFrac2 = callingClass.cLibFractions.reduceFraction(callingClass.cLibFractions.multiplyFractions(udrFraction, udrAugmentedMatrix.rows[swapIndex].elements[i3]));
-                            udrAugmentedMatrix.rows[i2].elements[i3] = callingClass.cLibFractions.reduceFraction(callingClass.cLibFractions.addFractions(udrAugmentedMatrix.rows[i2].elements[i3], udrFrac2));
+                            classFractions.udtFraction udrProduct = callingClass.cLibFractions.reduceFraction(callingClass.cLibFractions.multiplyFractions(udrFraction, udrAugmentedMatrix.rows[swapIndex].elements[i3]));
+                            udrAugmentedMatrix.rows[i2].elements[i3] = callingClass.cLibFractions.reduceFraction(callingClass.cLibFractions.addFractions(udrAugmentedMatrix.rows[i2].elements[i3], udrProduct));
                         }
                         bolMatrixChanged = true;
 
@@ -551,8 +551,8 @@ public class classLinearEquations
 
         if (bolWriteSolutionOnPanel == true)
         {
-            int iTest = 0;
-            udrAugmentedMatrix.typeSolution = testAugmentedMatrix(udrAugmentedMatrix, ref iTest);
+            int intTestBreakingRow = 0;
+            udrAugmentedMatrix.typeSolution = testAugmentedMatrix(udrAugmentedMatrix, ref intTestBreakingRow);
             addResultLabelToOutPutPanel(udrAugmentedMatrix);
 
             pnlOutput.BackColor = pnlOutputFrame.BackColor = Color.Gray;
@@ -1072,7 +1072,7 @@ public class classLinearEquations
 
         int intTopShiftNumeratorFraction = (int)(callingClass.mainFont.Height * 0.1);
         int intTopShiftDenominatorFraction = (int)(callingClass.mainFont.Height * 0.6);
-        int intHeight = (int)(callingClass.mainFont.Height * 0.4);
+        int intTopShiftDivisionSign = (int)(callingClass.mainFont.Height * 0.4);
         int intTopShiftNumber = (int)(callingClass.mainFont.Height * 0.2);
         int intTopShiftLetter = (int)(callingClass.mainFont.Height * 0.2);
         int intTopShiftNumberAbove = (int)(callingClass.mainFont.Height * 0.7);
@@ -1127,7 +1127,7 @@ public class classLinearEquations
                             lblDivisionSign.Text = "/";
                             pnlOperation.Controls.Add(lblDivisionSign);
                             lblDivisionSign.Visible = true;
-                            lblDivisionSign.Top = intHeight;
+                            lblDivisionSign.Top = intTopShiftDivisionSign;
                             lblDivisionSign.Left = intLeft;
                             intLeft = lblDivisionSign.Left + lblDivisionSign.Width - 5;
 

@@ -376,87 +376,87 @@ namespace WindowsFormsApplication1
         //resultat
         private void lblMC_To_Result_MouseEnter(object sender, EventArgs e)
         {
-            lblMC_To_Result.BackColor = clrHighLigh;
+            lblMC_To_Result.BackColor = clrHighlight;
         }
         //B
         private void lblMC_To_B_MouseEnter(object sender, EventArgs e)
         {
-            lblMC_To_B.BackColor = clrHighLigh;
+            lblMC_To_B.BackColor = clrHighlight;
         }
 
         private void lblMC_To_A_MouseEnter(object sender, EventArgs e)
         {
-            lblMC_To_A.BackColor = clrHighLigh;
+            lblMC_To_A.BackColor = clrHighlight;
         }
 
         private void lblMC_Recall_MouseEnter(object sender, EventArgs e)
         {
-            lblMC_Recall.BackColor = clrHighLigh;
+            lblMC_Recall.BackColor = clrHighlight;
         }
 
         private void lblMC_ToMemory_MouseEnter(object sender, EventArgs e)
         {
-            lblMC_To_Memory.BackColor = clrHighLigh;
+            lblMC_To_Memory.BackColor = clrHighlight;
         }
 
         private void lblMC_File_to_MouseEnter(object sender, EventArgs e)
         {
-            lblMC_File_to.BackColor = clrHighLigh;
+            lblMC_File_to.BackColor = clrHighlight;
         }
 
         private void lblMC_File_from_MouseEnter(object sender, EventArgs e)
         {
-            lblMC_File_from.BackColor = clrHighLigh;
+            lblMC_File_from.BackColor = clrHighlight;
         }
 
         private void lblOp_AltOp_E_MouseEnter(object sender, EventArgs e)
         {
-            lblOp_AltOp_E.BackColor = clrHighLigh;   
+            lblOp_AltOp_E.BackColor = clrHighlight;   
         }
 
         private void lblOp_Sub_MouseEnter(object sender, EventArgs e)
         {
-            lblOp_Sub.BackColor = clrHighLigh;
+            lblOp_Sub.BackColor = clrHighlight;
         }
 
         private void lblOp_Multiply_MouseEnter(object sender, EventArgs e)
         {
-            lblOp_Multiply.BackColor = clrHighLigh;   
+            lblOp_Multiply.BackColor = clrHighlight;   
         }
 
         private void lblOp_Divide_MouseEnter(object sender, EventArgs e)
         {
-            lblOp_Divide.BackColor = clrHighLigh;   
+            lblOp_Divide.BackColor = clrHighlight;   
         }
 
         private void lblOp_AltOp_A_MouseEnter(object sender, EventArgs e)
         {
-            lblOp_AltOp_A.BackColor = clrHighLigh;   
+            lblOp_AltOp_A.BackColor = clrHighlight;   
         }
 
         private void lblOp_Add_MouseEnter(object sender, EventArgs e)
         {
-            lblOp_Add.BackColor = clrHighLigh;   
+            lblOp_Add.BackColor = clrHighlight;   
         }
 
         private void lblOp_AltOp_C_MouseEnter(object sender, EventArgs e)
         {
-            lblOp_AltOp_C.BackColor = clrHighLigh;   
+            lblOp_AltOp_C.BackColor = clrHighlight;   
         }
 
         private void lblOp_ShowSolution_MouseEnter(object sender, EventArgs e)
         {
-            lblOp_ShowSolution.BackColor = clrHighLigh;   
+            lblOp_ShowSolution.BackColor = clrHighlight;   
         }
 
         private void lblOp_AltOp_B_MouseEnter(object sender, EventArgs e)
         {
-            lblOp_AltOp_B.BackColor = clrHighLigh;   
+            lblOp_AltOp_B.BackColor = clrHighlight;   
         }
 
         private void lblOp_AltOp_D_MouseEnter(object sender, EventArgs e)
         {
-            lblOp_AltOp_D.BackColor = clrHighLigh;   
+            lblOp_AltOp_D.BackColor = clrHighlight;   
         }
 
 
@@ -468,7 +468,7 @@ namespace WindowsFormsApplication1
         private void txtResult_GotFocus(object sender, EventArgs e)
         {
             grbMoveControls.Left = txtResult.Left;
-            txtResult.BackColor = clrHighLigh;
+            txtResult.BackColor = clrHighlight;
             setMC();
         }
 
@@ -476,7 +476,7 @@ namespace WindowsFormsApplication1
         private void txtInput_B_GotFocus(object sender, EventArgs e)
         {
             grbMoveControls.Left = txtInput_B.Left;
-            txtInput_B.BackColor = clrHighLigh;
+            txtInput_B.BackColor = clrHighlight;
             setMC();
         }
 
@@ -484,7 +484,7 @@ namespace WindowsFormsApplication1
         private void txtInput_A_GotFocus(object sender, EventArgs e)
         {
             grbMoveControls.Left = txtInput_A.Left;
-            txtInput_A.BackColor = clrHighLigh;
+            txtInput_A.BackColor = clrHighlight;
             setMC();
         }
         #endregion
@@ -792,7 +792,7 @@ namespace WindowsFormsApplication1
 
         Label lblFeedback = new Label();
 
-        Color clrHighLigh = Color.Yellow;
+        Color clrHighlight = Color.Yellow;
 
 
         #endregion

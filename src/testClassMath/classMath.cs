@@ -315,13 +315,13 @@ namespace testClassMath
             int intFractionTopDivide = (int)(mainFont.Height * 0.4);
 
             //Non-scripted variables 
-            int intFonturnedinNonScriptedTop = (int)(mainFont.Height * 0.2);
+            int intFontNonScriptedTop = (int)(mainFont.Height * 0.2);
 
             //Regular text 
             int intFontRegularTop = (int)(mainFont.Height * 0.2);
 
             //Subscript
-            int intFonturnedinSubScriptedTop = (int)(mainFont.Height * 0.7);
+            int intFontSubScriptedTop = (int)(mainFont.Height * 0.7);
 
             //Some constants
             int intLineTop = 0; //Offset from the top of page in a new line
@@ -417,7 +417,7 @@ namespace testClassMath
                             lblRegular.Text = strResult;
                             pnlNewPanel.Controls.Add(lblRegular);
                             lblRegular.Visible = true;
-                            lblRegular.Top = intLineTop + intFonturnedinNonScriptedTop;
+                            lblRegular.Top = intLineTop + intFontNonScriptedTop;
                             lblRegular.Left = intLineLeft;
                             lblRegular.BringToFront();
                             intLineLeft = lblRegular.Left + lblRegular.Width - intLineWidthOffset;
@@ -500,7 +500,7 @@ namespace testClassMath
                             lblSubscripted.Text = strResult;
                             pnlNewPanel.Controls.Add(lblSubscripted);
                             lblSubscripted.Visible = true;
-                            lblSubscripted.Top = intLineTop + intFonturnedinSubScriptedTop;
+                            lblSubscripted.Top = intLineTop + intFontSubScriptedTop;
                             lblSubscripted.Left = intLineLeft;
                             lblSubscripted.BringToFront();
                             intLineLeft = lblSubscripted.Left + lblSubscripted.Width + intLineWidthOffset;
