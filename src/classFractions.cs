@@ -306,18 +306,16 @@ public class classFractions
 	public classFractions.udtFraction getZero()
 	{
 		classFractions.udtFraction udrZero = new classFractions.udtFraction();
-		classFractions.udtFraction result = udrZero;
-		result.numerator = 0;
-		result.denominator = 1;
-		return result;
+		udrZero.numerator = 0;
+		udrZero.denominator = 1;
+		return udrZero;
 	}
 	public classFractions.udtFraction getOne()
 	{
 		classFractions.udtFraction udrOne = new classFractions.udtFraction();
-		classFractions.udtFraction result = udrOne;
-		result.numerator = 1;
-		result.denominator = 1;
-		return result;
+		udrOne.numerator = 1;
+		udrOne.denominator = 1;
+		return udrOne;
 	}
 	public string getStringFromFraction(classFractions.udtFraction udrFraction)
 	{
@@ -362,10 +360,8 @@ public class classFractions
 		{
 			if (intSlashIndex > 0)
 			{
-				string tempNumerator = strFraction.Substring(0, intSlashIndex);
-				udrFraction.numerator = Convert.ToInt32(tempNumerator);
-				string tempDenominator = strFraction.Substring(intSlashIndex + 1);
-				udrFraction.denominator = Convert.ToInt32(tempDenominator);
+				udrFraction.numerator = Convert.ToInt32(strFraction.Substring(0, intSlashIndex));
+				udrFraction.denominator = Convert.ToInt32(strFraction.Substring(intSlashIndex + 1));
 			}
 			else
 			{

@@ -224,12 +224,10 @@ public class classLinearEquations
                     }
                     else
                     {
-                        string strNumber = str;
-
                         Label lblNumber = new Label();
                         lblNumber.AutoSize = true;
                         lblNumber.Font = fntNumbers;
-                        lblNumber.Text = strNumber;
+                        lblNumber.Text = str;
                         pnlOutput.Controls.Add(lblNumber);
                         lblNumber.Visible = true;
                         lblNumber.Top = intTop + intTopShiftPlusMinus;
@@ -354,7 +352,7 @@ public class classLinearEquations
             }
         }
 
-        pnlMatrix.Height = (int)lblMatrix[udrMatrix.rows.Length - 1, udrMatrix.rows[0].elements.Length - 1].Top +
+        pnlMatrix.Height = lblMatrix[udrMatrix.rows.Length - 1, udrMatrix.rows[0].elements.Length - 1].Top +
           lblMatrix[udrMatrix.rows.Length - 1, udrMatrix.rows[0].elements.Length - 1].Height + 2;
         pnlMatrix.Width = intMaxPnlWidth;
 
@@ -1144,12 +1142,10 @@ public class classLinearEquations
                         }
                         else
                         {
-                            string strNumber = strFactor;
-
                             Label lblNumber = new Label();
                             lblNumber.AutoSize = true;
                             lblNumber.Font = fntNumbers;
-                            lblNumber.Text = strNumber;
+                            lblNumber.Text = strFactor;
                             pnlOperation.Controls.Add(lblNumber);
                             lblNumber.Visible = true;
                             lblNumber.Top = intTopShiftNumber;

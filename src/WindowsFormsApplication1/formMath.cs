@@ -511,7 +511,6 @@ namespace WindowsFormsApplication1
         //Operation
         private void lblOp_ShowSolution_Click(object sender, EventArgs e)
         {
-            int w;
             formSolution.Controls.Clear();
             switch ((TabIndices)MathFolder.SelectedIndex)
             {
@@ -528,13 +527,13 @@ namespace WindowsFormsApplication1
                     if (Screen.PrimaryScreen.WorkingArea.Height < (cLibMath.cLibLinearEquations.pnlOutput.Height + 35)) 
                             formSolution.Height = Screen.PrimaryScreen.WorkingArea.Height;
                      else
-                        formSolution.Height = cLibMath.cLibLinearEquations.pnlOutputFrame.Height = w =
+                        formSolution.Height = cLibMath.cLibLinearEquations.pnlOutputFrame.Height =
                             cLibMath.cLibLinearEquations.pnlOutput.Height + 35;
 
                     if (Screen.PrimaryScreen.WorkingArea.Width < (cLibMath.cLibLinearEquations.pnlOutput.Width))
                         formSolution.Width = Screen.PrimaryScreen.WorkingArea.Width;
                      else 
-                        formSolution.Width = cLibMath.cLibLinearEquations.pnlOutputFrame.Width = w = 
+                        formSolution.Width = cLibMath.cLibLinearEquations.pnlOutputFrame.Width =
                             cLibMath.cLibLinearEquations.pnlOutput.Width;
                
                     formSolution.Visible = true;
@@ -552,13 +551,13 @@ namespace WindowsFormsApplication1
                     if (Screen.PrimaryScreen.WorkingArea.Height < (cLibMath.cLibFractions.pnlOutput.Height + 35))
                         formSolution.Height = Screen.PrimaryScreen.WorkingArea.Height;
                     else
-                        formSolution.Height = cLibMath.cLibFractions.pnlOutputFrame.Height = w =
+                        formSolution.Height = cLibMath.cLibFractions.pnlOutputFrame.Height =
                             cLibMath.cLibFractions.pnlOutput.Height + 35;
 
                     if (Screen.PrimaryScreen.WorkingArea.Width < (cLibMath.cLibFractions.pnlOutput.Width))
                         formSolution.Width = Screen.PrimaryScreen.WorkingArea.Width;
                     else
-                        formSolution.Width = cLibMath.cLibFractions.pnlOutputFrame.Width =w=
+                        formSolution.Width = cLibMath.cLibFractions.pnlOutputFrame.Width =
                             cLibMath.cLibFractions.pnlOutput.Width;
 
                     formSolution.Visible = true;

@@ -472,13 +472,11 @@ namespace testClassMath
                         else
                         {
                             //Handle the intializer text
-                            string strInitializationText = strResult;
-
                             //Handle regular strings
                             Label lblRegular = new Label();
                             lblRegular.AutoSize = true;
                             lblRegular.Font = fontRegular;
-                            lblRegular.Text = strInitializationText;
+                            lblRegular.Text = strResult;
                             pnlNewPanel.Controls.Add(lblRegular);
                             lblRegular.Visible = true;
                             lblRegular.Top = intLineTop + intFontRegularTop;
