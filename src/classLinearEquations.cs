@@ -153,12 +153,12 @@ public class classLinearEquations
         pnlOutput.Visible = true;
         pnlOutput.Height = callingClass.mainFont.Height;
 
-        Font fntNumbersForFraction = new Font("Ms sans-serif", 8);
-        Font fntLetters = new Font("Ms sans-serif", 20);
-        Font fntPlusMinus = new Font("Ms sans-serif", 20);
-        Font fntAbove = new Font("Ms sans-serif", 8);
+        Font fntNumbersForFraction = new Font(classMath.conFontFamily, 8);
+        Font fntLetters = new Font(classMath.conFontFamily, 20);
+        Font fntPlusMinus = new Font(classMath.conFontFamily, 20);
+        Font fntAbove = new Font(classMath.conFontFamily, 8);
 
-        Font fntNumbers = new Font("Ms sans-serif", 20);
+        Font fntNumbers = new Font(classMath.conFontFamily, 20);
 
         int intTopShiftNumeratorFraction = (int)(callingClass.mainFont.Height * 0.1);
         int intTopShiftDenominatorFraction = (int)(callingClass.mainFont.Height * 0.6);
@@ -1062,11 +1062,11 @@ public class classLinearEquations
             pnlOperation.Top = 10;
         }
 
-        Font fntNumbersForFraction = new Font("Ms sans-serif", 8);
-        Font fntNumbers = new Font("Ms sans-serif", 20);
-        Font fntLetters = new Font("Ms sans-serif", 20);
-        Font fntAbove = new Font("Ms sans-serif", 8);
-        Font fntOperators = new Font("Ms sans-serif", 20);
+        Font fntNumbersForFraction = new Font(classMath.conFontFamily, 8);
+        Font fntNumbers = new Font(classMath.conFontFamily, 20);
+        Font fntLetters = new Font(classMath.conFontFamily, 20);
+        Font fntAbove = new Font(classMath.conFontFamily, 8);
+        Font fntOperators = new Font(classMath.conFontFamily, 20);
 
         int intTopShiftNumeratorFraction = (int)(callingClass.mainFont.Height * 0.1);
         int intTopShiftDenominatorFraction = (int)(callingClass.mainFont.Height * 0.6);

@@ -10,11 +10,6 @@ namespace WindowsFormsApplication1
     {
         #region "error message"
         int intOldSelectedTabIndex;
-        enum TabIndices 
-        {
-            LinearEquations,
-            Fractions
-        }
 
         public struct udtTabMemory 
          {
